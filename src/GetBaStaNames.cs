@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
+using System.ServiceModel.Web;
 
 namespace ResMangSys
 {
@@ -20,6 +21,7 @@ namespace ResMangSys
         /// 基站名称的提示列表
         /// </summary>
         [OperationContract]
+        [WebGet]
         public string[] GetBaStaNameList(string prefixText,int count, string contextkey)
         {
             if (prefixText.Trim() != "")

@@ -37,5 +37,13 @@ namespace ResMangSys {
                 }
             }
         }
+
+        /// <summary>
+        /// 退出登录：结束会话，回到首页
+        /// </summary>
+        protected void logout_ServerClick(object sender, EventArgs e) {
+            Session.Abandon();
+            Response.Redirect("Default.aspx");
+        }
     }
 }

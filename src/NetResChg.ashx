@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="NetResChg.ashx.cs" Class="ResMangSys.NetResChg" %>

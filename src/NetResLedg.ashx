@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="NetResLedg.ashx.cs" Class="ResMangSys.NetResLedg" %>

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="RepRegist.ashx.cs" Class="ResMangSys.RepRegist" %>
