@@ -34,9 +34,10 @@ public class Site
 
     string Read(HttpResponseMessage response)
     {
-        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
         Url = response.RequestMessage!.RequestUri!.AbsolutePath;
-        return Html = response.Content.ReadAsStringAsync().Result;
+        Html = response.Content.ReadAsStringAsync().Result;
+        Assert.True(response.StatusCode == HttpStatusCode.OK, Html);
+        return Html;
     }
 
     public static Site SignIn(string id, string password)

@@ -24,6 +24,7 @@ class Session
     readonly Stream net;
     MySqlConnection db;
     byte packetId;
+    long transaction;
 
     public Session(Stream net) { this.net = net; }
 
@@ -41,6 +42,7 @@ class Session
                     case 0x01: Execute(Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), new List<MySqlParameter>(), w, false); break;
                     case 0x03: Rpc(msg, w); break;
                     case 0x06: Done(w, 0xFD, 0x20, 0); break;
+                    case 0x0E: Transaction(BitConverter.ToUInt16(msg, Headers(msg)), w); break;
                     default: return;
                 }
                 Send(((MemoryStream)w.BaseStream).ToArray());
@@ -121,6 +123,19 @@ class Session
     {
         w.Write((byte)0xE3); w.Write((ushort)(3 + value.Length)); w.Write(type);
         w.Write((byte)(chars ? value.Length / 2 : value.Length)); w.Write(value); w.Write((byte)0);
+    }
+
+    // Transaction manager requests, sent when SqlClient enlists in an ambient transaction: begin, commit
+    // and rollback are acknowledged, while the statements run in MariaDB's autocommit.
+    void Transaction(int request, BinaryWriter w)
+    {
+        if (request == 5) EnvChange(w, 8, BitConverter.GetBytes(++transaction), false);
+        if (request == 7 || request == 8)
+        {
+            w.Write((byte)0xE3); w.Write((ushort)11); w.Write((byte)(request + 2));
+            w.Write((byte)0); w.Write((byte)8); w.Write(transaction);
+        }
+        Done(w, 0xFD, 0, 0);
     }
 
     void Rpc(byte[] msg, BinaryWriter w)
