@@ -3,7 +3,7 @@
 // LOGIN7 in the clear, SQL batch, RPC sp_executesql) and hands each statement to MariaDB through
 // MySqlConnector, MariaDB checking the login's account. Of T-SQL it rewrites only TOP n and + between
 // strings.
-using System.Data;
+using System.Data.Common;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -35,15 +35,23 @@ class Session
             for (byte[] msg; (msg = Receive(out byte type)) != null;)
             {
                 var w = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
-                switch (type)
+                try
                 {
-                    case 0x12: w.Write(new byte[] { 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 15, 0, 7, 0xD0, 0, 0, 2 }); break;
-                    case 0x10: Login(msg, w); break;
-                    case 0x01: Execute(Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), new List<MySqlParameter>(), w, false); break;
-                    case 0x03: Rpc(msg, w); break;
-                    case 0x06: Done(w, 0xFD, 0x20, 0); break;
-                    case 0x0E: Transaction(BitConverter.ToUInt16(msg, Headers(msg)), w); break;
-                    default: return;
+                    switch (type)
+                    {
+                        case 0x12: w.Write(new byte[] { 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 15, 0, 7, 0xD0, 0, 0, 2 }); break;
+                        case 0x10: Login(msg, w); break;
+                        case 0x01: Execute(Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), new List<MySqlParameter>(), w, false); break;
+                        case 0x03: Rpc(msg, w); break;
+                        case 0x06: Done(w, 0xFD, 0x20, 0); break;
+                        case 0x0E: Transaction(BitConverter.ToUInt16(msg, Headers(msg)), w); break;
+                        default: return;
+                    }
+                }
+                catch (Exception e) when (e is not IOException)
+                {
+                    Error(w, e is MySqlException my ? my.Number : 50000, e.Message);
+                    Done(w, 0xFD, 2, 0);
                 }
                 Send(((MemoryStream)w.BaseStream).ToArray());
             }
@@ -70,14 +78,14 @@ class Session
 
     void Send(byte[] data)
     {
-        for (int at = 0; at < data.Length || at == 0; at += 4088)
+        int at = 0;
+        do
         {
             int n = Math.Min(4088, data.Length - at);
-            bool last = at + n >= data.Length;
-            net.Write(new byte[] { 4, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, ++packetId, 0 });
-            net.Write(data, at, n);
-            if (last) break;
-        }
+            at += n;
+            net.Write(new byte[] { 4, (byte)(at == data.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, ++packetId, 0 });
+            net.Write(data, at - n, n);
+        } while (at < data.Length);
         net.Flush();
     }
 
@@ -105,6 +113,7 @@ class Session
         }
         catch (MySqlException e)
         {
+            db = null;
             Error(w, 18456, "Login failed for user '" + cs.UserID + "'. " + e.Message);
             Done(w, 0xFD, 2, 0);
             return;
@@ -176,8 +185,8 @@ class Session
             return Encoding.Unicode.GetString(text.ToArray());
         }
         r.ReadByte();
-        int precision = 0, scale = 0;
-        if (type == 0x6A || type == 0x6C) { precision = r.ReadByte(); scale = r.ReadByte(); }
+        int scale = 0;
+        if (type == 0x6A || type == 0x6C) { r.ReadByte(); scale = r.ReadByte(); }
         int size = r.ReadByte();
         if (size == 0) return null;
         switch (type)
@@ -220,31 +229,24 @@ class Session
                 if (reader.FieldCount == 0) continue;
                 rows = true;
                 var columns = reader.GetColumnSchema();
+                var types = columns.Select(TypeInfo).ToList();
                 w.Write((byte)0x81); w.Write((ushort)columns.Count);
-                foreach (var column in columns)
+                for (int i = 0; i < columns.Count; i++)
                 {
-                    w.Write(0); w.Write((ushort)1);
-                    Type type = column.DataType;
-                    if (type == typeof(int) || type == typeof(short) || type == typeof(sbyte) || type == typeof(byte) || type == typeof(ushort)) w.Write(new byte[] { 0x26, 4 });
-                    else if (type == typeof(long) || type == typeof(uint) || type == typeof(ulong)) w.Write(new byte[] { 0x26, 8 });
-                    else if (type == typeof(decimal)) w.Write(new byte[] { 0x6A, 17, 38, (byte)Scale(column) });
-                    else if (type == typeof(double) || type == typeof(float)) w.Write(new byte[] { 0x6D, 8 });
-                    else if (type == typeof(DateTime)) w.Write(new byte[] { 0x6F, 8 });
-                    else if (type == typeof(bool)) w.Write(new byte[] { 0x68, 1 });
-                    else { w.Write((byte)0xE7); w.Write((ushort)8000); w.Write(Collation); }
-                    w.Write((byte)column.ColumnName.Length); w.Write(Encoding.Unicode.GetBytes(column.ColumnName));
+                    w.Write(0); w.Write((ushort)1); w.Write(types[i]);
+                    w.Write((byte)columns[i].ColumnName.Length); w.Write(Encoding.Unicode.GetBytes(columns[i].ColumnName));
                 }
                 long count = 0;
                 for (; reader.Read(); count++)
                 {
                     w.Write((byte)0xD1);
-                    for (int i = 0; i < columns.Count; i++) Write(w, reader.IsDBNull(i) ? null : reader.GetValue(i), columns[i]);
+                    for (int i = 0; i < columns.Count; i++) Write(w, reader.IsDBNull(i) ? null : reader.GetValue(i), types[i]);
                 }
                 Done(w, done, 0x11, count);
             } while (reader.NextResult());
             if (!rows) Done(w, done, 0x11, reader.RecordsAffected);
         }
-        catch (Exception e) when (e is MySqlException || e is NotSupportedException || e is InvalidCastException)
+        catch (Exception e) when (e is not IOException)
         {
             Error(w, e is MySqlException my ? my.Number : 50000, e.Message);
             Done(w, done, 3, 0);
@@ -252,38 +254,52 @@ class Session
         if (!rpc) Done(w, 0xFD, 0, 0);
     }
 
-    static int Scale(System.Data.Common.DbColumn column) { return Math.Min(column.NumericScale ?? 0, 28); }
-
-    static void Write(BinaryWriter w, object value, System.Data.Common.DbColumn column)
+    // TYPE_INFO of a result column: string -> NVARCHAR, int -> INT, long -> BIGINT, decimal -> DECIMAL,
+    // double -> FLOAT, DateTime -> DATETIME, bool -> BIT; anything else as text.
+    static byte[] TypeInfo(DbColumn column)
     {
-        switch (value)
+        Type type = column.DataType;
+        if (type == typeof(int) || type == typeof(short) || type == typeof(sbyte) || type == typeof(byte) || type == typeof(ushort)) return new byte[] { 0x26, 4 };
+        if (type == typeof(long) || type == typeof(uint) || type == typeof(ulong)) return new byte[] { 0x26, 8 };
+        if (type == typeof(decimal)) return new byte[] { 0x6A, 17, 38, (byte)Math.Min(column.NumericScale ?? 0, 28) };
+        if (type == typeof(double) || type == typeof(float)) return new byte[] { 0x6D, 8 };
+        if (type == typeof(DateTime)) return new byte[] { 0x6F, 8 };
+        if (type == typeof(bool)) return new byte[] { 0x68, 1 };
+        return new byte[] { 0xE7, 0x40, 0x1F }.Concat(Collation).ToArray();
+    }
+
+    static void Write(BinaryWriter w, object value, byte[] type)
+    {
+        if (value == null)
         {
-            case null when column.DataType == typeof(string) || !IsTyped(column.DataType): w.Write((ushort)0xFFFF); break;
-            case null: w.Write((byte)0); break;
-            case int or short or sbyte or byte or ushort: w.Write((byte)4); w.Write(Convert.ToInt32(value)); break;
-            case long or uint or ulong: w.Write((byte)8); w.Write(Convert.ToInt64(value)); break;
-            case decimal d:
-                int[] bits = decimal.GetBits(decimal.Round(d * (decimal)Math.Pow(10, Scale(column))));
+            if (type[0] == 0xE7) w.Write((ushort)0xFFFF); else w.Write((byte)0);
+            return;
+        }
+        switch (type[0])
+        {
+            case 0x26:
+                w.Write(type[1]);
+                if (type[1] == 4) w.Write(Convert.ToInt32(value)); else w.Write(Convert.ToInt64(value));
+                break;
+            case 0x6A:
+                decimal d = Convert.ToDecimal(value);
+                int[] bits = decimal.GetBits(decimal.Round(Math.Abs(d) * (decimal)Math.Pow(10, type[3])));
                 w.Write((byte)17); w.Write((byte)(d < 0 ? 0 : 1));
                 w.Write(bits[0]); w.Write(bits[1]); w.Write(bits[2]); w.Write(0);
                 break;
-            case double or float: w.Write((byte)8); w.Write(Convert.ToDouble(value)); break;
-            case DateTime t:
+            case 0x6D: w.Write((byte)8); w.Write(Convert.ToDouble(value)); break;
+            case 0x6F:
+                DateTime t = Convert.ToDateTime(value);
                 w.Write((byte)8); w.Write((t.Date - new DateTime(1900, 1, 1)).Days);
                 w.Write((uint)Math.Round(t.TimeOfDay.TotalMilliseconds * 0.3));
                 break;
-            case bool b: w.Write((byte)1); w.Write(b); break;
+            case 0x68: w.Write((byte)1); w.Write(Convert.ToBoolean(value)); break;
             default:
                 string text = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                 byte[] chars = Encoding.Unicode.GetBytes(text.Length > 4000 ? text.Substring(0, 4000) : text);
                 w.Write((ushort)chars.Length); w.Write(chars);
                 break;
         }
-    }
-
-    static bool IsTyped(Type type)
-    {
-        return type.IsPrimitive || type == typeof(decimal) || type == typeof(DateTime);
     }
 
     static void Error(BinaryWriter w, int number, string message)
