@@ -36,6 +36,7 @@ server {
     listen 127.0.0.1:8080;
     root $root/src;
     location = / { return 302 /Default.aspx; }
+    location ~* ^/(bin|obj|App_Data)/ { return 404; }
     location / {
         include /etc/nginx/fastcgi_params;
         fastcgi_param PATH_INFO "";
