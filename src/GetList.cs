@@ -28,22 +28,25 @@ namespace ResMangSys
         /// <param name="parameters">查询参数</param>
         public static string[] GetDataList(string sqlString, string argName, SqlParameter[] parameters)
         {
-            SqlConnection conn = new SqlConnection(connString);
-            SqlCommand com = new SqlCommand(sqlString, conn);
-            if (parameters != null)
+            // The connection is closed even when the query throws, so it goes back to the pool.
+            using (SqlConnection conn = new SqlConnection(connString))
             {
-                com.Parameters.AddRange(parameters);
+                SqlCommand com = new SqlCommand(sqlString, conn);
+                if (parameters != null)
+                {
+                    com.Parameters.AddRange(parameters);
+                }
+                conn.Open();
+                SqlDataReader dataReader;
+                List<string> argList = new List<string>();
+                dataReader = com.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                while (dataReader.Read())
+                {
+                    argList.Add(dataReader[argName].ToString());
+                }
+                dataReader.Close();
+                return argList.ToArray();
             }
-            conn.Open();
-            SqlDataReader dataReader;
-            List<string> argList = new List<string>();
-            dataReader = com.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
-            while (dataReader.Read())
-            {
-                argList.Add(dataReader[argName].ToString());
-            }
-            dataReader.Close();
-            return argList.ToArray();
         }
        
     }

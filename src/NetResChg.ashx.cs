@@ -4,11 +4,17 @@ using NPOI.HSSF.UserModel;
 
 namespace ResMangSys
 {
-    public class NetResChg : IHttpHandler
+    public class NetResChg : IHttpHandler, IRequiresSessionState
     {
 
         public void ProcessRequest(HttpContext context)
         {
+            // Only a signed-in user may export, as on the single station query that links here.
+            if (context.Session["id"] == null)
+            {
+                context.Response.Redirect("Default.aspx");
+                return;
+            }
             // The content type and attachment header must be set before the workbook is written to
             // the output stream.
             context.Response.ContentType = "application/vnd.ms-excel";

@@ -1,13 +1,20 @@
 using System.Web;
+using System.Web.SessionState;
 using NPOI.HSSF.UserModel;
 
 
 namespace ResMangSys
 {
-    public class RepRegist : IHttpHandler
+    public class RepRegist : IHttpHandler, IRequiresSessionState
     {
         public void ProcessRequest(HttpContext context)
         {
+            // Only those who may open the repair record query may export it.
+            if (context.Session["id"] == null || context.Session["role"].ToString() == "user")
+            {
+                context.Response.Redirect("Default.aspx");
+                return;
+            }
             context.Response.ContentType = "application/vnd.ms-excel";
             // The file name is URL-encoded so the Chinese characters survive in the
             // Content-Disposition header.

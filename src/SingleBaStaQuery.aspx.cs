@@ -38,8 +38,11 @@ namespace ResMangSys
                 {
                     // With neither input given, both repeaters are bound to nothing so results
                     // from an earlier search are cleared.
+                    // The DataSourceID that search set is kept in view state, so it is emptied first.
+                    this.RepNetResLedg.DataSourceID = "";
                     this.RepNetResLedg.DataSource = null;
                     this.RepNetResLedg.DataBind();
+                    this.RepNetResChg.DataSourceID = "";
                     this.RepNetResChg.DataSource = null;
                     this.RepNetResChg.DataBind();
                 }

@@ -5,7 +5,7 @@ namespace ResMangSys.Tests;
 // J6, J10-J12 on tests/data.sql.
 public class ExportTests
 {
-    readonly Site site = new();
+    readonly Site site = Site.SignIn("tstadv", "pwd2");
 
     static string Query(string value) => Uri.EscapeDataString(value);
 
@@ -52,6 +52,9 @@ public class ExportTests
         Assert.Equal(new[] { "基站编号", "基站名称", "变更设备类别", "变更记录" }, rows[0]);
         Assert.Equal(new[] { "更换空调", "更换蓄电池I" }, rows.Skip(1).Select(row => row[3]).Order());
         Assert.All(rows.Skip(1), row => Assert.Equal(("TST01", "测试站01"), (row[0], row[1])));
+        var visitor = new Site();
+        visitor.Get("NetResChg.ashx?bastaid=TST01");
+        Assert.Equal("/Default.aspx", visitor.Url);
     }
 
     [Theory]
@@ -59,8 +62,12 @@ public class ExportTests
     [InlineData(1, "TST01", "A-1")]
     public void RepairExportHoldsThePeriodBothEndsIncluded(int signal, string arg, string assetIds)
     {
-        var rows = site.Sheet($"RepRegist.ashx?signal={signal}&startime=2024-01-01&endtime=2024-01-31&arg={Query(arg)}");
+        string url = $"RepRegist.ashx?signal={signal}&startime=2024-01-01&endtime=2024-01-31&arg={Query(arg)}";
+        var rows = site.Sheet(url);
         Assert.Equal(13, rows[0].Length);
         Assert.Equal(assetIds, string.Join(" ", rows.Skip(1).Select(row => row[2])));
+        var user = Site.SignIn("tstuser", "pwd1");
+        user.Get(url);
+        Assert.Equal("/Default.aspx", user.Url);
     }
 }
