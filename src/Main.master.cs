@@ -18,21 +18,21 @@ namespace ResMangSys {
                     chgPwd.Style["display"] = "";
                     logout.Style["display"] = "";
                     repRecSearch.Style["display"] = "none";
-                    blackManager.Style["display"] = "none";
+                    backManager.Style["display"] = "none";
                     tipsMsg.Style["display"] = "none";
                 } else if (Session["role"].ToString() == "manager") {
                     login.Style["display"] = "none";
                     chgPwd.Style["display"] = "";
                     logout.Style["display"] = "";
                     repRecSearch.Style["display"] = "";
-                    blackManager.Style["display"] = "";
+                    backManager.Style["display"] = "";
                     tipsMsg.Style["display"] = "none";
                 } else if (this.Session["role"].ToString() == "advUser") {
                     login.Style["display"] = "none";
                     chgPwd.Style["display"] = "";
                     logout.Style["display"] = "";
                     repRecSearch.Style["display"] = "";
-                    blackManager.Style["display"] = "none";
+                    backManager.Style["display"] = "none";
                     tipsMsg.Style["display"] = "none";
                 }
             }

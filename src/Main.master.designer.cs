@@ -76,13 +76,13 @@ namespace ResMangSys {
         protected global::System.Web.UI.HtmlControls.HtmlAnchor repRecSearch;
         
         /// <summary>
-        /// blackManager 控件。
+        /// backManager 控件。
         /// </summary>
         /// <remarks>
         /// 自动生成的字段。
         /// 要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
         /// </remarks>
-        protected global::System.Web.UI.HtmlControls.HtmlAnchor blackManager;
+        protected global::System.Web.UI.HtmlControls.HtmlAnchor backManager;
         
         /// <summary>
         /// ContentPlaceHolder1 控件。

@@ -22,11 +22,11 @@ public class SignInTests
     [InlineData("tstuser", "pwd1", false, false)]
     [InlineData("tstadv", "pwd2", true, false)]
     [InlineData("tstmgr", "pwd3", true, true)]
-    public void MenuFollowsRole(string id, string password, bool repRecSearch, bool blackManager)
+    public void MenuFollowsRole(string id, string password, bool repRecSearch, bool backManager)
     {
         string html = Site.SignIn(id, password).Html;
         bool Shown(string link) => !Regex.Match(html, $"<a id=\"ctl00_{link}\"[^>]*>").Value.Contains("display:none");
-        Assert.Equal((false, true, true, repRecSearch, blackManager), (Shown("login"), Shown("chgPwd"), Shown("logout"), Shown("repRecSearch"), Shown("blackManager")));
+        Assert.Equal((false, true, true, repRecSearch, backManager), (Shown("login"), Shown("chgPwd"), Shown("logout"), Shown("repRecSearch"), Shown("backManager")));
     }
 
     [Fact]
