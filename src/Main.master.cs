@@ -27,7 +27,7 @@ namespace ResMangSys {
                     repRecSearch.Style["display"] = "";
                     backManager.Style["display"] = "";
                     tipsMsg.Style["display"] = "none";
-                } else if (this.Session["role"].ToString() == "advUser") {
+                } else if (Session["role"].ToString() == "advUser") {
                     login.Style["display"] = "none";
                     chgPwd.Style["display"] = "";
                     logout.Style["display"] = "";
