@@ -2,7 +2,7 @@ using System.Text.Json;
 
 namespace ResMangSys.Tests;
 
-// J6, J10-J12 on tests/data.sql.
+// Name suggestions and the three Excel exports, on tests/data.sql.
 public class ExportTests
 {
     readonly Site site = Site.SignIn("tstadv", "pwd2");

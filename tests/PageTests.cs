@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace ResMangSys.Tests;
 
-// J5, J7-J9.
+// Single station query, ledger detail and management, repair record query.
 public class PageTests
 {
     const string C = Site.Content;

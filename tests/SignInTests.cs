@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace ResMangSys.Tests;
 
-// J1-J4.
+// Sign in, menu by role, sign out and change password.
 public class SignInTests
 {
     const string C = Site.Content;
